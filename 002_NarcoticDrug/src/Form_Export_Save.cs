@@ -9,6 +9,7 @@ using System.Drawing.Printing;
 using System.Threading;
 using System.Globalization;
 using System.IO;
+using MySQL = NarcoticDrug;
 
 namespace NarcoticDrug
 {

@@ -107,6 +107,42 @@ namespace NarcoticDrug
         }
 
         /// <summary>
+        /// GetData1, GetData2 and Execute1 with the values passed as parameters, named in the SQL
+        /// text as @name, instead of being written into it.
+        /// </summary>
+        public static System.Data.DataTable GetData1(string sql, params MySqlParameter[] prm)
+        {
+            return GetData(constr1, sql, prm);
+        }
+
+        public static System.Data.DataTable GetData2(string sql, params MySqlParameter[] prm)
+        {
+            return GetData(constr2, sql, prm);
+        }
+
+        private static System.Data.DataTable GetData(string constr, string sql, MySqlParameter[] prm)
+        {
+            System.Data.DataTable dset = new System.Data.DataTable();
+            MySqlConnection conn = new MySqlConnection(constr);
+            conn.Open();
+            MySqlDataAdapter dapt = new MySqlDataAdapter(sql, conn);
+            dapt.SelectCommand.Parameters.AddRange(prm);
+            dapt.Fill(dset);
+            conn.Close();
+            return dset;
+        }
+
+        public static void Execute1(string sql, params MySqlParameter[] prm)
+        {
+            MySqlConnection conn = new MySqlConnection(constr1);
+            conn.Open();
+            MySqlCommand dapt = new MySqlCommand(sql, conn);
+            dapt.Parameters.AddRange(prm);
+            dapt.ExecuteNonQuery();
+            conn.Close();
+        }
+
+        /// <summary>
         /// UTF-8 then Base64, so Thai text round-trips: "ก" is three bytes and encodes to four
         /// characters. A null argument throws.
         /// </summary>

@@ -1,0 +1,32 @@
+using System;
+using System.Windows.Forms;
+
+namespace NarcoticDrug
+{
+    static class Program
+    {
+        /// <summary>
+        /// setting_db.ini beside the .exe holds one value a line: host, database, user and
+        /// password of the program's own database (constr1), then the same four for the hospital
+        /// system's database (constr2).
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+
+            string[] db = System.IO.File.ReadAllLines(Application.StartupPath + "/setting_db.ini");
+            cs_conn.constr1 = ConStr(db, 0);
+            cs_conn.constr2 = ConStr(db, 4);
+
+            Application.Run(new Form_Main());
+        }
+
+        // In the same form as cs_conn.Test builds its string.
+        private static string ConStr(string[] db, int i)
+        {
+            return "Server=" + db[i] + ";Database=" + db[i + 1] + ";Uid=" + db[i + 2] + ";Pwd=" + db[i + 3] + ";port=3306;charset=utf8;";
+        }
+    }
+}
