@@ -921,7 +921,7 @@ namespace NarcoticDrug
                     {
                         DrawRotatedTextAt(e.Graphics, -90,d_name, 257, 550, smallFontB, Brushes.Black);
                         DrawRotatedTextAt(e.Graphics, -90,qty3, 257, 303, smallFontB, Brushes.Black);
-                        DrawRotatedTextAt(e.Graphics, -90,bal3, 257, 270, smallFontB, Brushes.Black);
+                        DrawRotatedTextAt(e.Graphics, -90,bal3, 257, 210, smallFontB, Brushes.Black);
                         DrawRotatedTextAt(e.Graphics, -90,num3, 257, 70, smallFontB, Brushes.Black);
                     }
                       DrawRotatedTextAt(e.Graphics, -90,"3........................................................................   จำนวน.........มิลลิกรัม  เหลือ.........มิลลิกรัม  หมายเลขหลอด..............................", 260, 560, smallFont, Brushes.Black);
@@ -932,8 +932,8 @@ namespace NarcoticDrug
                     if (c1)
                     {
                         DrawRotatedTextAt(e.Graphics, -90,d_name, 217, 550, smallFontB, Brushes.Black);
-                        DrawRotatedTextAt(e.Graphics, -90,qty1, 217, 58, smallFontB, Brushes.Black);
-                        DrawRotatedTextAt(e.Graphics, -90,bal1, 217, 115, smallFontB, Brushes.Black);
+                        DrawRotatedTextAt(e.Graphics, -90,qty1, 217, 115, smallFontB, Brushes.Black);
+                        DrawRotatedTextAt(e.Graphics, -90,bal1, 217, 58, smallFontB, Brushes.Black);
                         DrawRotatedTextAt(e.Graphics, -90,num1, 217, 225, smallFontB, Brushes.Black);
                     }
                     DrawRotatedTextAt(e.Graphics, -90,"1........................................................................   เลขที่/อักษรของครั้งผลิต......................... จำนวน.........เม็ด   คืน.........เม็ด", 220, 560, smallFont, Brushes.Black);
@@ -941,8 +941,8 @@ namespace NarcoticDrug
                     if (c2)
                     {
                         DrawRotatedTextAt(e.Graphics, -90,d_name, 237, 550, smallFontB, Brushes.Black);
-                        DrawRotatedTextAt(e.Graphics, -90,qty2, 237, 58, smallFontB, Brushes.Black);
-                        DrawRotatedTextAt(e.Graphics, -90,bal2, 237, 115, smallFontB, Brushes.Black);
+                        DrawRotatedTextAt(e.Graphics, -90,qty2, 237, 115, smallFontB, Brushes.Black);
+                        DrawRotatedTextAt(e.Graphics, -90,bal2, 237, 58, smallFontB, Brushes.Black);
                         DrawRotatedTextAt(e.Graphics, -90,num2, 237, 225, smallFontB, Brushes.Black);
                     }
                     DrawRotatedTextAt(e.Graphics, -90, "2........................................................................   เลขที่/อักษรของครั้งผลิต......................... จำนวน.........เม็ด   คืน.........เม็ด", 240, 560, smallFont, Brushes.Black);
@@ -950,8 +950,8 @@ namespace NarcoticDrug
                     if (c3)
                     {
                         DrawRotatedTextAt(e.Graphics, -90,d_name, 257, 550, smallFontB, Brushes.Black);
-                        DrawRotatedTextAt(e.Graphics, -90,qty3, 257, 58, smallFontB, Brushes.Black);
-                        DrawRotatedTextAt(e.Graphics, -90,bal3, 257, 115, smallFontB, Brushes.Black);
+                        DrawRotatedTextAt(e.Graphics, -90,qty3, 257, 115, smallFontB, Brushes.Black);
+                        DrawRotatedTextAt(e.Graphics, -90,bal3, 257, 58, smallFontB, Brushes.Black);
                         DrawRotatedTextAt(e.Graphics, -90,num3, 257, 225, smallFontB, Brushes.Black);
                     }
                     DrawRotatedTextAt(e.Graphics, -90, "3........................................................................   เลขที่/อักษรของครั้งผลิต......................... จำนวน.........เม็ด   คืน.........เม็ด", 260, 560, smallFont, Brushes.Black);
@@ -961,8 +961,8 @@ namespace NarcoticDrug
                     if (c1)
                     {
                         DrawRotatedTextAt(e.Graphics, -90,d_name, 217, 550, smallFontB, Brushes.Black);
-                        DrawRotatedTextAt(e.Graphics, -90,qty1, 217, 58, smallFontB, Brushes.Black);
-                        DrawRotatedTextAt(e.Graphics, -90,bal1, 217, 115, smallFontB, Brushes.Black);
+                        DrawRotatedTextAt(e.Graphics, -90,qty1, 217, 115, smallFontB, Brushes.Black);
+                        DrawRotatedTextAt(e.Graphics, -90,bal1, 217, 58, smallFontB, Brushes.Black);
                         DrawRotatedTextAt(e.Graphics, -90,num1, 217, 225, smallFontB, Brushes.Black);
                     }
                     DrawRotatedTextAt(e.Graphics, -90,"1........................................................................   เลขที่/อักษรของครั้งผลิต......................... จำนวน.........ขวด   คืน.........ขวด", 220, 560, smallFont, Brushes.Black);
@@ -970,8 +970,8 @@ namespace NarcoticDrug
                     if (c2)
                     {
                         DrawRotatedTextAt(e.Graphics, -90,d_name, 237, 550, smallFontB, Brushes.Black);
-                        DrawRotatedTextAt(e.Graphics, -90,qty2, 237, 58, smallFontB, Brushes.Black);
-                        DrawRotatedTextAt(e.Graphics, -90, bal2, 237, 115, smallFontB, Brushes.Black);
+                        DrawRotatedTextAt(e.Graphics, -90,qty2, 237, 115, smallFontB, Brushes.Black);
+                        DrawRotatedTextAt(e.Graphics, -90, bal2, 237, 58, smallFontB, Brushes.Black);
                         DrawRotatedTextAt(e.Graphics, -90, num2, 237, 225, smallFontB, Brushes.Black);
                     }
                     DrawRotatedTextAt(e.Graphics, -90, "2........................................................................   เลขที่/อักษรของครั้งผลิต......................... จำนวน.........ขวด   คืน.........ขวด", 240, 560, smallFont, Brushes.Black);
@@ -979,8 +979,8 @@ namespace NarcoticDrug
                     if (c3)
                     {
                         DrawRotatedTextAt(e.Graphics, -90,d_name, 257, 550, smallFontB, Brushes.Black);
-                        DrawRotatedTextAt(e.Graphics, -90,qty3, 257, 58, smallFontB, Brushes.Black);
-                        DrawRotatedTextAt(e.Graphics, -90,bal3, 257, 115, smallFontB, Brushes.Black);
+                        DrawRotatedTextAt(e.Graphics, -90,qty3, 257, 115, smallFontB, Brushes.Black);
+                        DrawRotatedTextAt(e.Graphics, -90,bal3, 257, 58, smallFontB, Brushes.Black);
                         DrawRotatedTextAt(e.Graphics, -90,num3, 257, 225, smallFontB, Brushes.Black);
                     }
                     DrawRotatedTextAt(e.Graphics, -90, "3........................................................................   เลขที่/อักษรของครั้งผลิต......................... จำนวน.........ขวด   คืน.........ขวด", 260, 560, smallFont, Brushes.Black);

@@ -1170,7 +1170,7 @@ namespace NarcoticDrug
                     {
                         DrawRotatedTextAt(e.Graphics, -90, comboBox_drug.Text.Substring(10), 257, 550, br, Brushes.Black);
                         DrawRotatedTextAt(e.Graphics, -90, textBox_qty3.Text, 257, 303, br, Brushes.Black);
-                        DrawRotatedTextAt(e.Graphics, -90, textBox_bal3.Text, 257, 270, br, Brushes.Black);
+                        DrawRotatedTextAt(e.Graphics, -90, textBox_bal3.Text, 257, 210, br, Brushes.Black);
                         DrawRotatedTextAt(e.Graphics, -90, textBox_no3.Text, 257, 70, br, Brushes.Black);
                     }
                     DrawRotatedTextAt(e.Graphics, -90, "3........................................................................   จำนวน.........มิลลิกรัม  เหลือ.........มิลลิกรัม  หมายเลขหลอด..............................", 260, 560, r, Brushes.Black);
@@ -1180,8 +1180,8 @@ namespace NarcoticDrug
                     if (checkBox1.Checked)
                     {
                         DrawRotatedTextAt(e.Graphics, -90, comboBox_drug.Text.Substring(10), 217, 550, br, Brushes.Black);
-                        DrawRotatedTextAt(e.Graphics, -90, textBox_qty1.Text, 217, 58, br, Brushes.Black);
-                        DrawRotatedTextAt(e.Graphics, -90, textBox_bal1.Text, 217, 115, br, Brushes.Black);
+                        DrawRotatedTextAt(e.Graphics, -90, textBox_qty1.Text, 217, 115, br, Brushes.Black);
+                        DrawRotatedTextAt(e.Graphics, -90, textBox_bal1.Text, 217, 58, br, Brushes.Black);
                         DrawRotatedTextAt(e.Graphics, -90, textBox_no1.Text, 217, 225, br, Brushes.Black);
                     }
                     DrawRotatedTextAt(e.Graphics, -90, "1........................................................................   เลขที่/อักษรของครั้งผลิต......................... จำนวน.........เม็ด   คืน.........เม็ด", 220, 560, r, Brushes.Black);
@@ -1189,8 +1189,8 @@ namespace NarcoticDrug
                     if (checkBox2.Checked)
                     {
                         DrawRotatedTextAt(e.Graphics, -90, comboBox_drug.Text.Substring(10), 237, 550, br, Brushes.Black);
-                        DrawRotatedTextAt(e.Graphics, -90, textBox_qty2.Text, 237, 58, br, Brushes.Black);
-                        DrawRotatedTextAt(e.Graphics, -90, textBox_bal2.Text, 237, 115, br, Brushes.Black);
+                        DrawRotatedTextAt(e.Graphics, -90, textBox_qty2.Text, 237, 115, br, Brushes.Black);
+                        DrawRotatedTextAt(e.Graphics, -90, textBox_bal2.Text, 237, 58, br, Brushes.Black);
                         DrawRotatedTextAt(e.Graphics, -90, textBox_no2.Text, 237, 225, br, Brushes.Black);
                     }
                     DrawRotatedTextAt(e.Graphics, -90, "2........................................................................   เลขที่/อักษรของครั้งผลิต......................... จำนวน.........เม็ด   คืน.........เม็ด", 240, 560, r, Brushes.Black);
@@ -1198,8 +1198,8 @@ namespace NarcoticDrug
                     if (checkBox3.Checked)
                     {
                         DrawRotatedTextAt(e.Graphics, -90, comboBox_drug.Text.Substring(10), 257, 550, br, Brushes.Black);
-                        DrawRotatedTextAt(e.Graphics, -90, textBox_qty3.Text, 257, 58, br, Brushes.Black);
-                        DrawRotatedTextAt(e.Graphics, -90, textBox_bal3.Text, 257, 115, br, Brushes.Black);
+                        DrawRotatedTextAt(e.Graphics, -90, textBox_qty3.Text, 257, 115, br, Brushes.Black);
+                        DrawRotatedTextAt(e.Graphics, -90, textBox_bal3.Text, 257, 58, br, Brushes.Black);
                         DrawRotatedTextAt(e.Graphics, -90, textBox_no3.Text, 257, 225, br, Brushes.Black);
                     }
                     DrawRotatedTextAt(e.Graphics, -90, "3........................................................................   เลขที่/อักษรของครั้งผลิต......................... จำนวน.........เม็ด   คืน.........เม็ด", 260, 560, r, Brushes.Black);
@@ -1209,8 +1209,8 @@ namespace NarcoticDrug
                     if (checkBox1.Checked)
                     {
                         DrawRotatedTextAt(e.Graphics, -90, comboBox_drug.Text.Substring(10), 217, 550, br, Brushes.Black);
-                        DrawRotatedTextAt(e.Graphics, -90, textBox_qty1.Text, 217, 58, br, Brushes.Black);
-                        DrawRotatedTextAt(e.Graphics, -90, textBox_bal1.Text, 217, 115, br, Brushes.Black);
+                        DrawRotatedTextAt(e.Graphics, -90, textBox_qty1.Text, 217, 115, br, Brushes.Black);
+                        DrawRotatedTextAt(e.Graphics, -90, textBox_bal1.Text, 217, 58, br, Brushes.Black);
                         DrawRotatedTextAt(e.Graphics, -90, textBox_no1.Text, 217, 225, br, Brushes.Black);
                     }
                     DrawRotatedTextAt(e.Graphics, -90, "1........................................................................   เลขที่/อักษรของครั้งผลิต......................... จำนวน.........ขวด   คืน.........ขวด", 220, 560, r, Brushes.Black);
@@ -1218,8 +1218,8 @@ namespace NarcoticDrug
                     if (checkBox2.Checked)
                     {
                         DrawRotatedTextAt(e.Graphics, -90, comboBox_drug.Text.Substring(10), 237, 550, br, Brushes.Black);
-                        DrawRotatedTextAt(e.Graphics, -90, textBox_qty2.Text, 237, 58, br, Brushes.Black);
-                        DrawRotatedTextAt(e.Graphics, -90, textBox_bal2.Text, 237, 115, br, Brushes.Black);
+                        DrawRotatedTextAt(e.Graphics, -90, textBox_qty2.Text, 237, 115, br, Brushes.Black);
+                        DrawRotatedTextAt(e.Graphics, -90, textBox_bal2.Text, 237, 58, br, Brushes.Black);
                         DrawRotatedTextAt(e.Graphics, -90, textBox_no2.Text, 237, 225, br, Brushes.Black);
                     }
                     DrawRotatedTextAt(e.Graphics, -90, "2........................................................................   เลขที่/อักษรของครั้งผลิต......................... จำนวน.........ขวด   คืน.........ขวด", 240, 560, r, Brushes.Black);
@@ -1227,8 +1227,8 @@ namespace NarcoticDrug
                     if (checkBox3.Checked)
                     {
                         DrawRotatedTextAt(e.Graphics, -90, comboBox_drug.Text.Substring(10), 257, 550, br, Brushes.Black);
-                        DrawRotatedTextAt(e.Graphics, -90, textBox_qty3.Text, 257, 58, br, Brushes.Black);
-                        DrawRotatedTextAt(e.Graphics, -90, textBox_bal3.Text, 257, 115, br, Brushes.Black);
+                        DrawRotatedTextAt(e.Graphics, -90, textBox_qty3.Text, 257, 115, br, Brushes.Black);
+                        DrawRotatedTextAt(e.Graphics, -90, textBox_bal3.Text, 257, 58, br, Brushes.Black);
                         DrawRotatedTextAt(e.Graphics, -90, textBox_no3.Text, 257, 225, br, Brushes.Black);
                     }
                     DrawRotatedTextAt(e.Graphics, -90, "3........................................................................   เลขที่/อักษรของครั้งผลิต......................... จำนวน.........ขวด   คืน.........ขวด", 260, 560, r, Brushes.Black);
