@@ -33,7 +33,7 @@ namespace NarcoticDrug
             this.panel1.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel1.Location = new System.Drawing.Point(0, 0);
             this.panel1.Name = "panel1";
-            this.panel1.Size = new System.Drawing.Size(1264, 48);
+            this.panel1.Size = new System.Drawing.Size(1000, 48);
             this.panel1.TabIndex = 0;
             // 
             // button_list
@@ -80,7 +80,7 @@ namespace NarcoticDrug
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(1264, 841);
+            this.ClientSize = new System.Drawing.Size(1000, 680);
             this.Controls.Add(this.panel1);
             this.IsMdiContainer = true;
             this.Name = "Form_Main";
