@@ -116,7 +116,7 @@ namespace NarcoticDrug.Tests
 
     static class Pdf
     {
-        public static readonly string Folder = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
+        public static readonly string Folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
 
         public static int Count()
         {
