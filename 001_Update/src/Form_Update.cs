@@ -27,6 +27,8 @@ namespace Update
             string[] strArray = System.IO.File.ReadAllLines(path);
             string urlLink = strArray[0];
             proname = strArray[1];
+            // The download's events are handed to this window with BeginInvoke, which needs its handle.
+            CreateHandle();
             startDownloadFile(urlLink, Application.StartupPath + "/" + "temp" + "/" + "newversion.exe");
         }
 
@@ -61,6 +63,12 @@ namespace Update
         {
             this.BeginInvoke(new MethodInvoker(delegate()
             {
+                if (e.Error != null)
+                {
+                    label2.Text = "Error";
+                    MessageBox.Show(e.Error.Message);
+                    return;
+                }
                 label2.Text = "DownloadCompleted.";
                 startCopyFile(Application.StartupPath + "/" + "temp" + "/" + "newversion.exe", Application.StartupPath + "/"+proname+".exe");
             }));
@@ -98,6 +106,7 @@ namespace Update
             {
                 try
                 {
+                    if (e.Error != null) { throw e.Error; }
                     label2.Text = "Completed";
                     MessageBox.Show("อัพเดรตโปรแกรมเสร็จสมบูรณ์");
 

@@ -50,5 +50,42 @@ namespace NarcoticDrug.Tests
                 Directory.Delete(source, true);
             }
         }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void AFailedDownloadOrCopyIsShownAndTheProgramIsLeftAsItWas(bool copyFails)
+        {
+            string source = Path.Combine(Path.GetTempPath(), "newer-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(source);
+            if (copyFails) { WriteQuittingProgram(source, "Newer.exe"); }
+            string here = Application.StartupPath;
+            string program = Path.Combine(here, "UpdatedByTest.exe");
+            // A folder in the program's place cannot be written over.
+            if (copyFails) { Directory.CreateDirectory(program); } else { File.WriteAllText(program, "old version"); }
+            File.WriteAllLines(Path.Combine(here, "update.ini"), new[] { Path.Combine(source, "Newer.exe"), "UpdatedByTest" });
+            Directory.CreateDirectory(Path.Combine(here, "temp"));
+            try
+            {
+                Update.Form_Update frm = new Update.Form_Update();
+                frm.Show();
+                using (Modals m = new Modals())
+                {
+                    // On a failure the window stays open after its message, until ยกเลิก.
+                    for (DateTime end = DateTime.Now.AddMinutes(1); m.Texts.Count == 0 && DateTime.Now < end; ) { Application.DoEvents(); }
+                    frm.Close();
+                    Assert.Single(m.Texts);
+                    Assert.NotEqual(": อัพเดรตโปรแกรมเสร็จสมบูรณ์", m.Texts[0]);
+                }
+                if (!copyFails) { Assert.Equal("old version", File.ReadAllText(program)); }
+            }
+            finally
+            {
+                if (copyFails) { Directory.Delete(program); } else { File.Delete(program); }
+                File.Delete(Path.Combine(here, "update.ini"));
+                Directory.Delete(Path.Combine(here, "temp"), true);
+                Directory.Delete(source, true);
+            }
+        }
     }
 }
