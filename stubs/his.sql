@@ -41,10 +41,12 @@ INSERT IGNORE INTO doctor (code, name, licenseno, active, position_id) VALUES
 ('204', 'พย.ชัยวัฒน์ ฉุกเฉิน', '', 'Y', 3),
 ('205', 'พย.นภา รีบเร่ง', '', 'Y', 3);
 
+-- 000045678's address codes have no thaiaddress row, so its address comes back empty.
 INSERT IGNORE INTO patient (hn, pname, fname, lname, addrpart, moopart, chwpart, amppart, tmbpart) VALUES
 ('000012345', 'นาย', 'สมชาย', 'ใจดี', '12', '3', '40', '01', '01'),
 ('000023456', 'นาง', 'สมศรี', 'มีสุข', '45/1', '7', '40', '01', '02'),
-('000034567', 'นางสาว', 'สมใจ', 'ใจดี', '8', '2', '40', '02', '01');
+('000034567', 'นางสาว', 'สมใจ', 'ใจดี', '8', '2', '40', '02', '01'),
+('000045678', 'นาย', 'มานะ', 'ย้ายบ้าน', '5', '1', '99', '99', '99');
 
 INSERT IGNORE INTO thaiaddress (addressid, full_name) VALUES
 ('400101', 'ต.ในเมือง อ.เมือง จ.ขอนแก่น'),

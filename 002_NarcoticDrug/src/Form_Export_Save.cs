@@ -109,8 +109,8 @@ namespace NarcoticDrug
             button_close.Click += new EventHandler(delegate(Object s, EventArgs e) { this.Close(); });
             button_sav.Click += new EventHandler(delegate(Object s, EventArgs e) {
                 // Checks run in this order and stop at the first failure, putting focus on the
-                // field to fill in. Only checked lines are tested; roles other than the prescriber
-                // are optional.
+                // field to fill in. Line 1 must be checked, since it is always saved; lines 2 and 3
+                // are tested only when checked. Roles other than the prescriber are optional.
                 if (comboBox_drug.SelectedIndex == 0)
                 {
                     MessageBox.Show("กรุณาเลือกรายการยาเสพติด", "เตือน", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -121,7 +121,7 @@ namespace NarcoticDrug
                     MessageBox.Show("กรุณาระบุ HN ผู้ป่วยแล้วกด Enter เพื่อเลือกผู้ป่วย", "เตือน", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     textBox_hn.Select();
                 }
-                else if (checkBox1.Checked && (textBox_no1.Text == "" || textBox_qty1.Text == "" || textBox_bal1.Text == ""))
+                else if (!checkBox1.Checked || textBox_no1.Text == "" || textBox_qty1.Text == "" || textBox_bal1.Text == "")
                 {
                     MessageBox.Show("กรุณาใส่ข้อมูล รายการที่ 1 ให้ครบ", "เตือน", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     if (textBox_no1.Text == "") { textBox_no1.Select(); }
@@ -160,7 +160,7 @@ namespace NarcoticDrug
                             // printer fails. Both come before Clear because pd_PrintPage reads the
                             // values straight from the controls, and Print returns only after the
                             // page has been rendered.
-                            SaveData();
+                            if (!SaveData()) { return; }
 
                             // Compares against the first item LoadPrinter adds, the choice not to
                             // print.
@@ -196,7 +196,7 @@ namespace NarcoticDrug
                     else
                     {
                         // Same save, print and reset sequence as the confirmed-date branch above.
-                        SaveData();
+                        if (!SaveData()) { return; }
                         if (comboBox_print.Text != "--- ไม่พิมพ์ ---")
                         {
                             try
@@ -274,10 +274,6 @@ namespace NarcoticDrug
 
                     if (dt.Rows.Count == 1)
                     {
-                        // hn marks the patient as confirmed; the save handler only checks that it
-                        // is not empty. Every path that changes the patient resets it, so a new
-                        // Enter is required before saving.
-                        hn = textBox_hn.Text;
                         textBox_hn.Text = dt.Rows[0][0].ToString();
                         textBox_ptname.Text = dt.Rows[0][1].ToString();
                         textBox_addr.Text = dt.Rows[0][2].ToString();
@@ -286,12 +282,24 @@ namespace NarcoticDrug
                         // thaiaddress.full_name. Indexes 0 and 2 are taken whole; 3 to 5 lose
                         // their first two characters. This needs addrpart and moopart without
                         // spaces and full_name with at least three words. Otherwise the parts
-                        // shift, or IndexOutOfRangeException is thrown from this handler.
-                        addnum = textBox_addr.Text.Split(' ')[0];
-                        addmoo = textBox_addr.Text.Split(' ')[2];
-                        addtum = textBox_addr.Text.Split(' ')[3].Substring(2);
-                        addaum = textBox_addr.Text.Split(' ')[4].Substring(2);
-                        addchw = textBox_addr.Text.Split(' ')[5].Substring(2);
+                        // shift, or the split fails (an empty address, when the patient has no
+                        // thaiaddress row): the error is shown and the patient is not confirmed.
+                        try
+                        {
+                            addnum = textBox_addr.Text.Split(' ')[0];
+                            addmoo = textBox_addr.Text.Split(' ')[2];
+                            addtum = textBox_addr.Text.Split(' ')[3].Substring(2);
+                            addaum = textBox_addr.Text.Split(' ')[4].Substring(2);
+                            addchw = textBox_addr.Text.Split(' ')[5].Substring(2);
+                            // hn marks the patient as confirmed, with the HN now in the box; the
+                            // save handler only checks that it is not empty. Any change of the HN
+                            // box resets it, so a new Enter is required before saving.
+                            hn = textBox_hn.Text;
+                        }
+                        catch (Exception ex)
+                        {
+                            MessageBox.Show(ex.Message, "ผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        }
                     }
                     else
                     {
@@ -306,11 +314,12 @@ namespace NarcoticDrug
                     }
                 }  
             });
-            // Emptying the HN box blanks the displayed name and address. hn itself is reset only
-            // by button_chn, Clear, a search pick or an Enter that matches no single patient.
+            // Emptying the HN box blanks the displayed name and address. Any other HN than the
+            // confirmed one resets hn, so the patient must be confirmed again with Enter.
             textBox_hn.KeyUp += new KeyEventHandler(delegate(Object s, KeyEventArgs e) {
                     if (textBox_hn.Text == "") { textBox_ptname.Clear(); textBox_addr.Clear(); }
             });
+            textBox_hn.TextChanged += new EventHandler(delegate(Object s, EventArgs e) { if (textBox_hn.Text != hn) { hn = ""; } });
 
             checkBox1.CheckedChanged += new EventHandler(delegate(Object s, EventArgs e) {
                 if (checkBox1.Checked)
@@ -567,7 +576,10 @@ namespace NarcoticDrug
             }
         }
 
-        private void SaveData()
+        /// <summary>
+        /// Writes the checked lines; false when a quantity is refused, and then nothing is written.
+        /// </summary>
+        private bool SaveData()
         {
             string mk = Form_Main.marker.Substring(0, 2);
 
@@ -623,9 +635,8 @@ namespace NarcoticDrug
                 try
                 {
                     // A quantity such as "2.5" passes the KeyPress filter but fails int.Parse
-                    // here. The message is shown and the save still goes on, with 1 for that line
-                    // and every line after it. Parsing also re-renders the number, so "007" is
-                    // stored as 7.
+                    // here. The message is shown and nothing is saved, so the form keeps what was
+                    // typed. Parsing also re-renders the number, so "007" is stored as 7.
                     if (checkBox1.Checked) { qt1 = int.Parse(textBox_qty1.Text).ToString(); }
                     if (checkBox2.Checked) { qt2 = int.Parse(textBox_qty2.Text).ToString(); }
                     if (checkBox3.Checked) { qt3 = int.Parse(textBox_qty3.Text).ToString(); }       
@@ -633,6 +644,7 @@ namespace NarcoticDrug
                 catch (System.Exception ex)
                 {
                     MessageBox.Show(ex.Message + "\nกรุณาระบุจำนวนเป็นเลขจำนวนเต็มเท่านั้น", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return false;
                 }
             }
 
@@ -669,6 +681,7 @@ namespace NarcoticDrug
                 + isuse3 + ", " + isuse_group + ", 3, '" + Esc(textBox_no3.Text) + "', '" + Esc(textBox_qty3.Text) + "', '" + Esc(textBox_bal3.Text) + "', '" + CheckNull(comboBox_doc.Text) + "', '" + CheckNull(comboBox_pha.Text) + "', '" + CheckNull(comboBox_nur.Text) + "', '" + CheckNull(comboBox_des.Text) + "', '" + CheckNull(comboBox_wi1.Text) + "', '" + CheckNull(comboBox_wi2.Text) + "');";
             }
             MySQL.cs_conn.Execute1(isuse);
+            return true;
         }
         private static string Esc(string x)
         {

@@ -35,12 +35,18 @@ namespace NarcoticDrug.Tests
             var refusals = new (Action<Form_Export_Save> undo, string warning)[] {
                 (f => Ui.Field<ComboBox>(f, "comboBox_drug").SelectedIndex = 0, "เตือน: กรุณาเลือกรายการยาเสพติด"),
                 (f => { Ui.Field<TextBox>(f, "textBox_hn").Text = "99999"; Ui.Key(Ui.Field<TextBox>(f, "textBox_hn"), Keys.Enter); }, "เตือน: กรุณาระบุ HN ผู้ป่วยแล้วกด Enter เพื่อเลือกผู้ป่วย"),
+                // Another HN typed over the confirmed one, without Enter.
+                (f => Ui.Field<TextBox>(f, "textBox_hn").Text = "23456", "เตือน: กรุณาระบุ HN ผู้ป่วยแล้วกด Enter เพื่อเลือกผู้ป่วย"),
+                // A patient whose address does not split: the error is shown, the patient is not taken.
+                (f => { Ui.Field<TextBox>(f, "textBox_hn").Text = "45678"; using (new Modals()) { Ui.Key(Ui.Field<TextBox>(f, "textBox_hn"), Keys.Enter); } }, "เตือน: กรุณาระบุ HN ผู้ป่วยแล้วกด Enter เพื่อเลือกผู้ป่วย"),
                 (f => Ui.Field<TextBox>(f, "textBox_bal1").Text = "", "เตือน: กรุณาใส่ข้อมูล รายการที่ 1 ให้ครบ"),
+                (f => Ui.Field<CheckBox>(f, "checkBox1").Checked = false, "เตือน: กรุณาใส่ข้อมูล รายการที่ 1 ให้ครบ"),
+                (f => Ui.Field<TextBox>(f, "textBox_qty1").Text = "2.5", "Error: Input string was not in a correct format.\nกรุณาระบุจำนวนเป็นเลขจำนวนเต็มเท่านั้น"),
                 (f => Ui.Field<ComboBox>(f, "comboBox_doc").SelectedIndex = 0, "เตือน: กรุณาเลือกแพทย์ผู้ออกใบสั่งยา"),
             };
             foreach (var refusal in refusals)
             {
-                Form_Export_Save frm = Steps.Fill(1, "12345", "A1:1:0");
+                Form_Export_Save frm = Steps.Fill(3, "12345", "A1:1:0");
                 refusal.undo(frm);
                 Assert.Equal(new[] { refusal.warning }, Steps.Save(frm));
                 frm.Close();
