@@ -26,7 +26,7 @@ namespace NarcoticDrug
         // In the same form as cs_conn.Test builds its string.
         private static string ConStr(string[] db, int i)
         {
-            return "Server=" + db[i] + ";Database=" + db[i + 1] + ";Uid=" + db[i + 2] + ";Pwd=" + db[i + 3] + ";port=3306;charset=utf8;";
+            return new MySql.Data.MySqlClient.MySqlConnectionStringBuilder { Server = db[i], Database = db[i + 1], UserID = db[i + 2], Password = db[i + 3], Port = 3306, CharacterSet = "utf8" }.ConnectionString;
         }
     }
 }

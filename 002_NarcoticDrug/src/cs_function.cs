@@ -34,9 +34,8 @@ namespace NarcoticDrug
         public static bool Test(string host, string database, string user, string pass)
 	    {
 		     bool rc = false;
-		     // Values are concatenated unescaped, so a semicolon inside a host, user or password
-		     // splits into extra connection-string keys.
-		     string sConn = "Server=" + host + ";Database=" + database + ";Uid=" + user + ";Pwd=" + pass + ";port=3306;charset=utf8;";
+		     // The builder quotes a value that holds a semicolon, so it stays one value.
+		     string sConn = new MySqlConnectionStringBuilder { Server = host, Database = database, UserID = user, Password = pass, Port = 3306, CharacterSet = "utf8" }.ConnectionString;
 		     try 
 		     {
 			    MySqlConnection conn = new MySqlConnection(sConn);
@@ -59,12 +58,15 @@ namespace NarcoticDrug
         public static System.Data.DataTable GetData1(string sql)
         {
             System.Data.DataTable dset = new System.Data.DataTable();
-            MySqlConnection conn = new MySqlConnection(constr1);
-            conn.Open();
-            MySqlDataAdapter dapt = new MySqlDataAdapter(sql, conn);
-            // If Fill throws, the Close below is skipped and the exception reaches the caller.
-            dapt.Fill(dset);
-            conn.Close();
+            using (MySqlConnection conn = new MySqlConnection(constr1))
+            {
+                conn.Open();
+                MySqlDataAdapter dapt = new MySqlDataAdapter(sql, conn);
+                // If Fill throws, the exception reaches the caller; leaving the using block still
+                // closes the connection.
+                dapt.Fill(dset);
+                conn.Close();
+            }
             return dset;
         }
 
@@ -74,11 +76,13 @@ namespace NarcoticDrug
         public static System.Data.DataTable GetData2(string sql)
         {
             System.Data.DataTable dset = new System.Data.DataTable();
-            MySqlConnection conn = new MySqlConnection(constr2);
-            conn.Open();
-            MySqlDataAdapter dapt = new MySqlDataAdapter(sql, conn);
-            dapt.Fill(dset);
-            conn.Close();
+            using (MySqlConnection conn = new MySqlConnection(constr2))
+            {
+                conn.Open();
+                MySqlDataAdapter dapt = new MySqlDataAdapter(sql, conn);
+                dapt.Fill(dset);
+                conn.Close();
+            }
             return dset;
         }
 
@@ -87,11 +91,13 @@ namespace NarcoticDrug
         /// </summary>
         public static void Execute1(string sql)
         {
-            MySqlConnection conn = new MySqlConnection(constr1);
-            conn.Open();
-            MySqlCommand dapt = new MySqlCommand(sql, conn);
-            dapt.ExecuteNonQuery();
-            conn.Close();
+            using (MySqlConnection conn = new MySqlConnection(constr1))
+            {
+                conn.Open();
+                MySqlCommand dapt = new MySqlCommand(sql, conn);
+                dapt.ExecuteNonQuery();
+                conn.Close();
+            }
         }
 
         /// <summary>
@@ -99,11 +105,13 @@ namespace NarcoticDrug
         /// </summary>
         public static void Execute2(string sql)
         {
-            MySqlConnection conn = new MySqlConnection(constr2);
-            conn.Open();
-            MySqlCommand dapt = new MySqlCommand(sql, conn);
-            dapt.ExecuteNonQuery();
-            conn.Close();
+            using (MySqlConnection conn = new MySqlConnection(constr2))
+            {
+                conn.Open();
+                MySqlCommand dapt = new MySqlCommand(sql, conn);
+                dapt.ExecuteNonQuery();
+                conn.Close();
+            }
         }
 
         /// <summary>
@@ -123,23 +131,27 @@ namespace NarcoticDrug
         private static System.Data.DataTable GetData(string constr, string sql, MySqlParameter[] prm)
         {
             System.Data.DataTable dset = new System.Data.DataTable();
-            MySqlConnection conn = new MySqlConnection(constr);
-            conn.Open();
-            MySqlDataAdapter dapt = new MySqlDataAdapter(sql, conn);
-            dapt.SelectCommand.Parameters.AddRange(prm);
-            dapt.Fill(dset);
-            conn.Close();
+            using (MySqlConnection conn = new MySqlConnection(constr))
+            {
+                conn.Open();
+                MySqlDataAdapter dapt = new MySqlDataAdapter(sql, conn);
+                dapt.SelectCommand.Parameters.AddRange(prm);
+                dapt.Fill(dset);
+                conn.Close();
+            }
             return dset;
         }
 
         public static void Execute1(string sql, params MySqlParameter[] prm)
         {
-            MySqlConnection conn = new MySqlConnection(constr1);
-            conn.Open();
-            MySqlCommand dapt = new MySqlCommand(sql, conn);
-            dapt.Parameters.AddRange(prm);
-            dapt.ExecuteNonQuery();
-            conn.Close();
+            using (MySqlConnection conn = new MySqlConnection(constr1))
+            {
+                conn.Open();
+                MySqlCommand dapt = new MySqlCommand(sql, conn);
+                dapt.Parameters.AddRange(prm);
+                dapt.ExecuteNonQuery();
+                conn.Close();
+            }
         }
 
         /// <summary>

@@ -25,8 +25,8 @@ namespace NarcoticDrug.Tests
             }
             File.Delete(settings);
             Assert.Equal("00 : ห้องจ่ายยา", chosen);
-            Assert.Contains("Database=narcotic;", cs_conn.constr1);
-            Assert.Contains("Database=his;", cs_conn.constr2);
+            Assert.Equal("narcotic", new MySqlConnectionStringBuilder(cs_conn.constr1).Database);
+            Assert.Equal("his", new MySqlConnectionStringBuilder(cs_conn.constr2).Database);
         }
 
         [Fact]
