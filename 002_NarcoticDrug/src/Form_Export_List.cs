@@ -1070,7 +1070,7 @@ namespace NarcoticDrug
         {
             string res = "";
 
-            DataTable dt = cs_conn.GetData2("SELECT licenseno FROM doctor WHERE code=" + SqlIdList(code));
+            DataTable dt = cs_conn.GetData2("SELECT licenseno FROM doctor WHERE code='" + SqlIdList(code) + "'");
             for (int i = 0; i < dt.Rows.Count; i++)
             {
                 res = "ว." + dt.Rows[i][0].ToString();
@@ -1086,7 +1086,7 @@ namespace NarcoticDrug
         {
             string res = "";
 
-            DataTable dt = cs_conn.GetData2("SELECT name FROM doctor WHERE code=" + SqlIdList(code));
+            DataTable dt = cs_conn.GetData2("SELECT name FROM doctor WHERE code='" + SqlIdList(code) + "'");
             for (int i = 0; i < dt.Rows.Count; i++)
             {
                 res = dt.Rows[i][0].ToString();
