@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -81,6 +82,31 @@ namespace NarcoticDrug.Tests
             frm.Close();
             Assert.True(Pdf.WaitForMore(before));
             Assert.Equal("1", Db.Scalar("SELECT COUNT(*) FROM isuse"));
+        }
+
+        [Theory]
+        [InlineData(3)]
+        [InlineData(4)]
+        public void SidewaysA5PrintsEachQuantityBeforeItsReturnedAmount(int drug)
+        {
+            // Tablets and bottles: "number ... จำนวน ... คืน ..." along the line, when saving
+            // and when reprinting from the list.
+            Db.Reset();
+            int before = Pdf.Count();
+            Form_Export_Save frm = Steps.Fill(drug, "12345", "N1:41:29");
+            Assert.Empty(Steps.Save(frm, "PDF", "A5 แนวนอน"));
+            frm.Close();
+            Assert.True(Pdf.WaitForMore(before));
+            Assert.Equal(new[] { "N1", "41", "29" }, Pdf.LineOf("N1").Where(w => w == "N1" || w == "41" || w == "29"));
+
+            Form_Export_List list = Steps.List(drug);
+            Steps.Choose(Ui.Field<ComboBox>(list, "comboBox_print"), "PDF");
+            Steps.Choose(Ui.Field<ComboBox>(list, "comboBox_peper"), "A5 แนวนอน");
+            before = Pdf.Count();
+            using (new Modals()) { Steps.Menu(list, 0, "พิมพ์ ยส.5"); }
+            list.Close();
+            Assert.True(Pdf.WaitForMore(before));
+            Assert.Equal(new[] { "N1", "41", "29" }, Pdf.LineOf("N1").Where(w => w == "N1" || w == "41" || w == "29"));
         }
 
         [Fact]

@@ -129,6 +129,27 @@ namespace NarcoticDrug.Tests
             for (int i = 0; i < 60 && Count() <= before; i++) { System.Threading.Thread.Sleep(500); }
             return Count() > before;
         }
+
+        /// <summary>
+        /// The words of the newest printout that stand on one line with the word given, in
+        /// reading order, as pdftotext finds them; waits up to ten seconds for the word.
+        /// </summary>
+        public static string[] LineOf(string word)
+        {
+            for (int i = 0; i < 20; i++)
+            {
+                string newest = Directory.GetFiles(Folder, "*.pdf").OrderBy(File.GetLastWriteTimeUtc).Last();
+                var p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "-bbox \"" + newest + "\" -") { RedirectStandardOutput = true, UseShellExecute = false });
+                var words = System.Text.RegularExpressions.Regex.Matches(p.StandardOutput.ReadToEnd(), "xMin=\"([0-9.]+)\" yMin=\"([0-9.]+)\"[^>]*>([^<]*)<")
+                    .Cast<System.Text.RegularExpressions.Match>()
+                    .Select(m => new { x = double.Parse(m.Groups[1].Value, System.Globalization.CultureInfo.InvariantCulture), y = double.Parse(m.Groups[2].Value, System.Globalization.CultureInfo.InvariantCulture), text = m.Groups[3].Value }).ToList();
+                p.WaitForExit();
+                var at = words.FirstOrDefault(w => w.text == word);
+                if (at != null) { return words.Where(w => Math.Abs(w.y - at.y) < 1).OrderBy(w => w.x).Select(w => w.text).ToArray(); }
+                System.Threading.Thread.Sleep(500);
+            }
+            return new string[0];
+        }
     }
 }
 
