@@ -17,16 +17,10 @@ namespace NarcoticDrug
             Application.SetCompatibleTextRenderingDefault(false);
 
             string[] db = System.IO.File.ReadAllLines(Application.StartupPath + "/setting_db.ini");
-            cs_conn.constr1 = ConStr(db, 0);
-            cs_conn.constr2 = ConStr(db, 4);
+            cs_conn.constr1 = cs_conn.ConStr(db[0], db[1], db[2], db[3]);
+            cs_conn.constr2 = cs_conn.ConStr(db[4], db[5], db[6], db[7]);
 
             Application.Run(new Form_Main());
-        }
-
-        // In the same form as cs_conn.Test builds its string.
-        private static string ConStr(string[] db, int i)
-        {
-            return new MySql.Data.MySqlClient.MySqlConnectionStringBuilder { Server = db[i], Database = db[i + 1], UserID = db[i + 2], Password = db[i + 3], Port = 3306, CharacterSet = "utf8" }.ConnectionString;
         }
     }
 }

@@ -34,8 +34,7 @@ namespace NarcoticDrug
         public static bool Test(string host, string database, string user, string pass)
 	    {
 		     bool rc = false;
-		     // The builder quotes a value that holds a semicolon, so it stays one value.
-		     string sConn = new MySqlConnectionStringBuilder { Server = host, Database = database, UserID = user, Password = pass, Port = 3306, CharacterSet = "utf8" }.ConnectionString;
+		     string sConn = ConStr(host, database, user, pass);
 		     try 
 		     {
 			    MySqlConnection conn = new MySqlConnection(sConn);
@@ -49,6 +48,16 @@ namespace NarcoticDrug
 		
 		     return rc;
 	    }
+
+        /// <summary>
+        /// The connection string of a MySQL server on port 3306 with utf8 charset, as Test and
+        /// setting_db.ini use it. The builder quotes a value that holds a semicolon, so it stays
+        /// one value.
+        /// </summary>
+        public static string ConStr(string host, string database, string user, string pass)
+        {
+            return new MySqlConnectionStringBuilder { Server = host, Database = database, UserID = user, Password = pass, Port = 3306, CharacterSet = "utf8" }.ConnectionString;
+        }
 
         /// <summary>
         /// Runs a query on constr1 and returns every row in a new DataTable; an empty result gives
