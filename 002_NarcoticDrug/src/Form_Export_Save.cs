@@ -9,7 +9,6 @@ using System.Drawing.Printing;
 using System.Threading;
 using System.Globalization;
 using System.IO;
-using MySQL = NarcoticDrug;
 
 namespace NarcoticDrug
 {
@@ -34,7 +33,7 @@ namespace NarcoticDrug
                 // Columns are read by position: 0 is the Base64 logo, and 3, 4, 7, 8 and 9 make up
                 // the hospital address printed on the form. An empty profile table throws on
                 // Rows[0] and ends in the catch below.
-                DataTable dt = MySQL.cs_conn.GetData1("SELECT * FROM profile LIMIT 1");
+                DataTable dt = cs_conn.GetData1("SELECT * FROM profile LIMIT 1");
                 logo = this.Base64ToImage(dt.Rows[0][0].ToString());
                 logo2 = this.Base64ToImage(dt.Rows[0][0].ToString());
                 // logo2 is a second decoded copy, turned 270 degrees for the A5 landscape layout
@@ -270,7 +269,7 @@ namespace NarcoticDrug
                 {
                     // Digits keeps the WHERE value numeric. Exactly one matching row confirms the
                     // patient; none or several clear every patient field.
-                    DataTable dt = MySQL.cs_conn.GetData2("SELECT p.hn,CONCAT(p.pname,p.fname,' ',p.lname) AS pname,CONCAT(p.addrpart,' หมู่ ',p.moopart,' ',t.full_name) AS paddr FROM patient p LEFT JOIN thaiaddress t ON t.addressid=CONCAT(p.chwpart,p.amppart,p.tmbpart) WHERE p.hn=" + Digits(textBox_hn.Text));
+                    DataTable dt = cs_conn.GetData2("SELECT p.hn,CONCAT(p.pname,p.fname,' ',p.lname) AS pname,CONCAT(p.addrpart,' หมู่ ',p.moopart,' ',t.full_name) AS paddr FROM patient p LEFT JOIN thaiaddress t ON t.addressid=CONCAT(p.chwpart,p.amppart,p.tmbpart) WHERE p.hn=" + Digits(textBox_hn.Text));
 
                     if (dt.Rows.Count == 1)
                     {
@@ -396,7 +395,7 @@ namespace NarcoticDrug
                     // "code : name strength units" items from LoadCombo. Rows[0] assumes that code
                     // exists in drug. The drug_use text copied into the labels decides both the
                     // quantity rule in SaveData and which print template is used.
-                    DataTable dt = MySQL.cs_conn.GetData1("SELECT drug_use FROM drug WHERE drug_code='" + comboBox_drug.Text.Substring(0, 7) + "'");
+                    DataTable dt = cs_conn.GetData1("SELECT drug_use FROM drug WHERE drug_code='" + comboBox_drug.Text.Substring(0, 7) + "'");
                     label_u1.Text = dt.Rows[0][0].ToString();
                     label_u2.Text = dt.Rows[0][0].ToString();
                     label_u3.Text = dt.Rows[0][0].ToString();
@@ -462,7 +461,7 @@ namespace NarcoticDrug
             // rely on this format.
             comboBox_drug.Items.Clear();
             comboBox_drug.Items.Add("--- กรุณาเลือกรายการยาเสพติด ---");
-            DataTable dt = MySQL.cs_conn.GetData1("SELECT CONCAT(drug_code,' : ',drug_name,' ',drug_strength,' ',drug_units) AS dn FROM drug");
+            DataTable dt = cs_conn.GetData1("SELECT CONCAT(drug_code,' : ',drug_name,' ',drug_strength,' ',drug_units) AS dn FROM drug");
             for (int i = 0; i < dt.Rows.Count; i++)
             {
                 comboBox_drug.Items.Add(dt.Rows[i][0].ToString());
@@ -492,15 +491,15 @@ namespace NarcoticDrug
             // GROUP_CONCAT returns one comma-separated row of codes per marker, placed as is into
             // the IN lists below. When a marker has no rows there is no Rows[0]; the matching try
             // below then fails and those combos keep only their placeholder.
-            DataTable dt1 = MySQL.cs_conn.GetData1("SELECT GROUP_CONCAT(doctor_code) FROM  marker_sub WHERE marker_id='" + mk + "' GROUP BY marker_id");
-            DataTable dt2 = MySQL.cs_conn.GetData1("SELECT GROUP_CONCAT(doctor_code) FROM  marker_sub WHERE marker_id='00' GROUP BY marker_id");
+            DataTable dt1 = cs_conn.GetData1("SELECT GROUP_CONCAT(doctor_code) FROM  marker_sub WHERE marker_id='" + mk + "' GROUP BY marker_id");
+            DataTable dt2 = cs_conn.GetData1("SELECT GROUP_CONCAT(doctor_code) FROM  marker_sub WHERE marker_id='00' GROUP BY marker_id");
 
             try
             {
                 // war gets "0000" first, so its index i lines up with item i of comboBox_doc,
                 // whose index 0 is also a placeholder. If this query fails, comboBox_doc keeps
                 // only its placeholder and the save handler refuses every save.
-                DataTable dt = MySQL.cs_conn.GetData2("SELECT code,name,licenseno FROM doctor WHERE active='Y' AND position_id in(1) ;");
+                DataTable dt = cs_conn.GetData2("SELECT code,name,licenseno FROM doctor WHERE active='Y' AND position_id in(1) ;");
                 war.Add("0000");
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
@@ -512,7 +511,7 @@ namespace NarcoticDrug
 
             try
             {
-                DataTable dt3 = MySQL.cs_conn.GetData2("SELECT CONCAT(code,':',name) AS dcname FROM doctor WHERE code in(" + dt2.Rows[0][0].ToString() + ")");
+                DataTable dt3 = cs_conn.GetData2("SELECT CONCAT(code,':',name) AS dcname FROM doctor WHERE code in(" + dt2.Rows[0][0].ToString() + ")");
                 for (int i = 0; i < dt3.Rows.Count; i++)
                 {
                     comboBox_pha.Items.Add(dt3.Rows[i][0].ToString());
@@ -521,7 +520,7 @@ namespace NarcoticDrug
             catch { }
             try
             {
-                DataTable dt4 = MySQL.cs_conn.GetData2("SELECT CONCAT(code,':',name) AS dcname FROM doctor WHERE code in(" + dt1.Rows[0][0].ToString() + ")");
+                DataTable dt4 = cs_conn.GetData2("SELECT CONCAT(code,':',name) AS dcname FROM doctor WHERE code in(" + dt1.Rows[0][0].ToString() + ")");
                 for (int i = 0; i < dt4.Rows.Count; i++)
                 {
                     comboBox_nur.Items.Add(dt4.Rows[i][0].ToString());
@@ -594,7 +593,7 @@ namespace NarcoticDrug
                 // taken as the text after the last '-'. Every line of this save shares it. On an
                 // empty table MAX yields NULL, the cell reads as an empty string, int.Parse
                 // throws, and the group starts at 1.
-                DataTable dt = MySQL.cs_conn.GetData1("SELECT MAX(CONVERT(SUBSTRING_INDEX(isuse_group,'-',-1),UNSIGNED INTEGER)) FROM isuse_print");
+                DataTable dt = cs_conn.GetData1("SELECT MAX(CONVERT(SUBSTRING_INDEX(isuse_group,'-',-1),UNSIGNED INTEGER)) FROM isuse_print");
                 isuse_group = (int.Parse(dt.Rows[0][0].ToString()) + 1).ToString();
             }
             catch
@@ -604,7 +603,7 @@ namespace NarcoticDrug
 
             try
             {
-                DataTable dt = MySQL.cs_conn.GetData1("SELECT MAX(CONVERT(SUBSTRING_INDEX(isuse_id,'-',-1),UNSIGNED INTEGER)) FROM isuse");
+                DataTable dt = cs_conn.GetData1("SELECT MAX(CONVERT(SUBSTRING_INDEX(isuse_id,'-',-1),UNSIGNED INTEGER)) FROM isuse");
                 isuse1 = (int.Parse(dt.Rows[0][0].ToString()) + 1).ToString();
                 isuse2 = (int.Parse(dt.Rows[0][0].ToString()) + 2).ToString();
                 isuse3 = (int.Parse(dt.Rows[0][0].ToString()) + 3).ToString();
@@ -680,7 +679,7 @@ namespace NarcoticDrug
                 isuse += " INSERT INTO isuse_print(isuse_id, isuse_group, isuse_no, isuse_serial, qty, bal, doc_code, pha_code, nur_code, des_code, wi1_code, wi2_code) VALUES ("
                 + isuse3 + ", " + isuse_group + ", 3, '" + Esc(textBox_no3.Text) + "', '" + Esc(textBox_qty3.Text) + "', '" + Esc(textBox_bal3.Text) + "', '" + CheckNull(comboBox_doc.Text) + "', '" + CheckNull(comboBox_pha.Text) + "', '" + CheckNull(comboBox_nur.Text) + "', '" + CheckNull(comboBox_des.Text) + "', '" + CheckNull(comboBox_wi1.Text) + "', '" + CheckNull(comboBox_wi2.Text) + "');";
             }
-            MySQL.cs_conn.Execute1(isuse);
+            cs_conn.Execute1(isuse);
             return true;
         }
         private static string Esc(string x)
@@ -1305,7 +1304,7 @@ namespace NarcoticDrug
         private string DocLicenseno(string code)
         {
             string a = "";
-            DataTable dt = MySQL.cs_conn.GetData2("SELECT licenseno FROM doctor WHERE code=" + code);
+            DataTable dt = cs_conn.GetData2("SELECT licenseno FROM doctor WHERE code=" + code);
             for (int i = 0; i < dt.Rows.Count; i++)
             {
                 a = "ว." + dt.Rows[i][0].ToString();
