@@ -139,7 +139,6 @@ namespace NarcoticDrug
             {
                 try
                 {
-                    var item = e.ClickedItem;
                     if (e.ClickedItem.Text == "พิมพ์ ยส.5")
                     {
                         try
@@ -464,7 +463,6 @@ namespace NarcoticDrug
                 // relative to this value.
                 float xRight = e.MarginBounds.Width / 2;
 
-                float yPos = e.MarginBounds.Top;
                 Font normalFont = new Font("Angsana new", 16);
                 Font smallFont = new Font("Angsana new", 14);
                 Font smallFontB = new Font("Angsana new", 14, FontStyle.Bold);
@@ -656,7 +654,6 @@ namespace NarcoticDrug
                 Thread.CurrentThread.CurrentCulture = new CultureInfo("th-TH");
                 float xRight = e.MarginBounds.Width / 2;
 
-                float yPos = e.MarginBounds.Top;
                 Font normalFont = new Font("Angsana new", 14);
                 Font smallFont = new Font("Angsana new", 12);
                 Font smallFontB = new Font("Angsana new", 12, FontStyle.Bold);
@@ -838,9 +835,7 @@ namespace NarcoticDrug
             else if (comboBox_peper.Text == "A5 แนวนอน")
             {
                 Thread.CurrentThread.CurrentCulture = new CultureInfo("th-TH");
-                float xRight = e.MarginBounds.Width / 2;
 
-                float yPos = e.MarginBounds.Top;
                 Font normalFont = new Font("Angsana new", 14);
                 Font smallFont = new Font("Angsana new", 12);
                 Font smallFontB = new Font("Angsana new", 12, FontStyle.Bold);

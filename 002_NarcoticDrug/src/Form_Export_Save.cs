@@ -743,10 +743,9 @@ namespace NarcoticDrug
                 // thread after the first page prints. Later ToShortDateString calls in the save
                 // handler then also format with th-TH.
                 Thread.CurrentThread.CurrentCulture = new CultureInfo("th-TH"); //ปี พ.ศ. 
-                // Half the margin width, divided as integers before the cast. Only the logo and
-                // title are placed from it; everything else uses fixed positions.
-                Single rectangleX1 = (Single)(e.MarginBounds.Width / 2);
-                Single rectangleY1 = ((Single)e.MarginBounds.Top);
+                // Half the margin width, divided as integers. Only the logo and title are placed
+                // from it; everything else uses fixed positions.
+                Single rectangleX1 = e.MarginBounds.Width / 2;
 
                 Font sth = new Font("Angsana new", 16);
                 Font r = new Font("Angsana new", 14);
@@ -940,8 +939,7 @@ namespace NarcoticDrug
             else if (comboBox_peper.Text == "A5 แนวตั้ง")
             {
                 Thread.CurrentThread.CurrentCulture = new CultureInfo("th-TH"); //ปี พ.ศ. 
-                Single rectangleX1 = (Single)(e.MarginBounds.Width / 2);
-                Single rectangleY1 = ((Single)e.MarginBounds.Top);
+                Single rectangleX1 = e.MarginBounds.Width / 2;
 
                 Font sth = new Font("Angsana new", 14);
                 Font r = new Font("Angsana new", 12);
@@ -1109,8 +1107,6 @@ namespace NarcoticDrug
             else if (comboBox_peper.Text == "A5 แนวนอน")
             {
                 Thread.CurrentThread.CurrentCulture = new CultureInfo("th-TH"); //ปี พ.ศ. 
-                Single rectangleX1 = (Single)(e.MarginBounds.Width / 2);
-                Single rectangleY1 = ((Single)e.MarginBounds.Top);
 
                 Font sth = new Font("Angsana new", 14);
                 Font r = new Font("Angsana new", 12);
