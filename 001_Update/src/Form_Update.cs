@@ -24,9 +24,9 @@ namespace Update
         {
             InitializeComponent();
             string path = Application.StartupPath + "/" + "update.ini";
-            string[] strArray = System.IO.File.ReadAllLines(path);
-            string urlLink = strArray[0];
-            proname = strArray[1];
+            string[] lines = System.IO.File.ReadAllLines(path);
+            string urlLink = lines[0];
+            proname = lines[1];
             // The download's events are handed to this window with BeginInvoke, which needs its handle.
             CreateHandle();
             startDownloadFile(urlLink, Application.StartupPath + "/" + "temp" + "/" + "newversion.exe");

@@ -131,8 +131,8 @@ namespace NarcoticDrug
                 // The printer choice is saved as a one-line file next to the executable, and
                 // LoadPrinter reads it back at startup. This handler is attached after LoadPrinter
                 // has run, so restoring the saved choice does not rewrite the file.
-                string[] m1 = { comboBox_print.Text };
-                System.IO.File.WriteAllLines(System.Windows.Forms.Application.StartupPath + @"/setting_print1.ini", m1);
+                string[] lines = { comboBox_print.Text };
+                System.IO.File.WriteAllLines(System.Windows.Forms.Application.StartupPath + @"/setting_print1.ini", lines);
             };
 
             contextMenu.ItemClicked += (s, e) =>
@@ -228,8 +228,8 @@ namespace NarcoticDrug
 
             comboBox_peper.SelectedIndexChanged+=(s, e) =>
             {
-                string[] m1 = { comboBox_peper.Text };
-                File.WriteAllLines(Application.StartupPath + @"/setting_paper.ini",m1);
+                string[] lines = { comboBox_peper.Text };
+                File.WriteAllLines(Application.StartupPath + @"/setting_paper.ini",lines);
             };
         }
 
@@ -248,31 +248,31 @@ namespace NarcoticDrug
             PrintDocument pd = new PrintDocument();
             // The default printer's name is read before the list is filled and is used only as the
             // fallback below.
-            string m = pd.PrinterSettings.PrinterName;
+            string strDefaultPrinter = pd.PrinterSettings.PrinterName;
             foreach (string printer in PrinterSettings.InstalledPrinters)
             {
                 comboBox_print.Items.Add(printer);
             }
 
-            string[] m1;
+            string[] lines;
 
             try
             {
-                m1 = File.ReadAllLines(Application.StartupPath + @"/setting_print1.ini");
+                lines = File.ReadAllLines(Application.StartupPath + @"/setting_print1.ini");
                 // A saved printer that is no longer installed gives IndexOf −1. That clears the
                 // selection rather than throwing, so the default-printer fallback runs only when
                 // the file is missing, unreadable or empty.
-                comboBox_print.SelectedIndex = comboBox_print.Items.IndexOf(m1[0]);
+                comboBox_print.SelectedIndex = comboBox_print.Items.IndexOf(lines[0]);
             }
             catch
             {
-                comboBox_print.SelectedIndex = comboBox_print.Items.IndexOf(m);
+                comboBox_print.SelectedIndex = comboBox_print.Items.IndexOf(strDefaultPrinter);
             }
 
             try
             {
-                m1 = File.ReadAllLines(Application.StartupPath + @"/setting_paper.ini");
-                comboBox_peper.SelectedIndex = comboBox_peper.Items.IndexOf(m1[0]);
+                lines = File.ReadAllLines(Application.StartupPath + @"/setting_paper.ini");
+                comboBox_peper.SelectedIndex = comboBox_peper.Items.IndexOf(lines[0]);
             }
             catch
             {
